@@ -7,6 +7,36 @@ using Java.Interop;
 
 namespace Calravel.Mds.Android {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.movesense.mds']/interface[@name='MdsResource']"
+	[Register ("com/movesense/mds/MdsResource", "", "Calravel.Mds.Android.IMdsResourceInvoker")]
+	public partial interface IMdsResource : IJavaObject, IJavaPeerable {
+		[Register ("delete", "(Landroid/net/Uri;Ljava/lang/String;)Lcom/movesense/mds/MdsResponse;", "GetDelete_Landroid_net_Uri_Ljava_lang_String_Handler:Calravel.Mds.Android.IMdsResourceInvoker, Calravel.Mds.Android")]
+		global::Calravel.Mds.Android.MdsResponse Delete (global::Android.Net.Uri? p0, string? p1);
+
+		[Register ("get", "(Landroid/net/Uri;Ljava/lang/String;)Lcom/movesense/mds/MdsResponse;", "GetGet_Landroid_net_Uri_Ljava_lang_String_Handler:Calravel.Mds.Android.IMdsResourceInvoker, Calravel.Mds.Android")]
+		global::Calravel.Mds.Android.MdsResponse Get (global::Android.Net.Uri? p0, string? p1);
+
+		[Register ("onError", "(Lcom/movesense/mds/MdsException;)V", "GetOnError_Lcom_movesense_mds_MdsException_Handler:Calravel.Mds.Android.IMdsResourceInvoker, Calravel.Mds.Android")]
+		void OnError (global::Calravel.Mds.Android.MdsException? p0);
+
+		[Register ("onResourceReady", "()V", "GetOnResourceReadyHandler:Calravel.Mds.Android.IMdsResourceInvoker, Calravel.Mds.Android")]
+		void OnResourceReady ();
+
+		[Register ("post", "(Landroid/net/Uri;Ljava/lang/String;)Lcom/movesense/mds/MdsResponse;", "GetPost_Landroid_net_Uri_Ljava_lang_String_Handler:Calravel.Mds.Android.IMdsResourceInvoker, Calravel.Mds.Android")]
+		global::Calravel.Mds.Android.MdsResponse Post (global::Android.Net.Uri? p0, string? p1);
+
+		[Register ("put", "(Landroid/net/Uri;[BJJ)Lcom/movesense/mds/MdsResponse;", "GetPut_Landroid_net_Uri_arrayBJJHandler:Calravel.Mds.Android.IMdsResourceInvoker, Calravel.Mds.Android")]
+		global::Calravel.Mds.Android.MdsResponse Put (global::Android.Net.Uri? p0, byte[]? p1, long p2, long p3);
+
+		[Register ("put", "(Landroid/net/Uri;Ljava/lang/String;)Lcom/movesense/mds/MdsResponse;", "GetPut_Landroid_net_Uri_Ljava_lang_String_Handler:Calravel.Mds.Android.IMdsResourceInvoker, Calravel.Mds.Android")]
+		global::Calravel.Mds.Android.MdsResponse Put (global::Android.Net.Uri? p0, string? p1);
+
+		[Register ("subscribe", "(Landroid/net/Uri;Ljava/lang/String;)Lcom/movesense/mds/MdsResponse;", "GetSubscribe_Landroid_net_Uri_Ljava_lang_String_Handler:Calravel.Mds.Android.IMdsResourceInvoker, Calravel.Mds.Android")]
+		global::Calravel.Mds.Android.MdsResponse Subscribe (global::Android.Net.Uri? p0, string? p1);
+
+		[Register ("unsubscribe", "(Landroid/net/Uri;Ljava/lang/String;)Lcom/movesense/mds/MdsResponse;", "GetUnsubscribe_Landroid_net_Uri_Ljava_lang_String_Handler:Calravel.Mds.Android.IMdsResourceInvoker, Calravel.Mds.Android")]
+		global::Calravel.Mds.Android.MdsResponse Unsubscribe (global::Android.Net.Uri? p0, string? p1);
+	}
+
 	[global::Android.Runtime.Register ("com/movesense/mds/MdsResource", DoNotGenerateAcw=true)]
 	internal class IMdsResourceInvoker : global::Java.Lang.Object, global::Calravel.Mds.Android.IMdsResource {
 

@@ -1,11 +1,37 @@
 using System;
 using System.Runtime.CompilerServices;
 using Android.Runtime;
+using Java.Interop;
 
 
 
 namespace Calravel.Mds.Android
 {
+	// Metadata.xml XPath interface reference: path="/api/package[@name='com.movesense.mds']/interface[@name='MdsConnectionListener']"
+	[Register ("com/movesense/mds/MdsConnectionListener", "", "Calravel.Mds.Android.IMdsConnectionListenerInvoker")]
+	public partial interface IMdsConnectionListener : IJavaObject, IJavaPeerable {
+		[Register ("onConnect", "(Ljava/lang/String;)V", "GetOnConnect_Ljava_lang_String_Handler:Calravel.Mds.Android.IMdsConnectionListenerInvoker, Calravel.Mds.Android")]
+		void OnConnect (string? p0);
+
+		[Register ("onConnectionComplete", "(Ljava/lang/String;Ljava/lang/String;)V", "GetOnConnectionComplete_Ljava_lang_String_Ljava_lang_String_Handler:Calravel.Mds.Android.IMdsConnectionListenerInvoker, Calravel.Mds.Android")]
+		void OnConnectionComplete (string? p0, string? p1);
+
+		[Register ("onDisconnect", "(Ljava/lang/String;)V", "GetOnDisconnect_Ljava_lang_String_Handler:Calravel.Mds.Android.IMdsConnectionListenerInvoker, Calravel.Mds.Android")]
+		void OnDisconnect (string? p0);
+
+		[Register ("onError", "(Lcom/movesense/mds/MdsException;)V", "GetOnError_Lcom_movesense_mds_MdsException_Handler:Calravel.Mds.Android.IMdsConnectionListenerInvoker, Calravel.Mds.Android")]
+		void OnError (global::Calravel.Mds.Android.MdsException? p0);
+	}
+
+	// Metadata.xml XPath interface reference: path="/api/package[@name='com.movesense.mds']/interface[@name='MdsNotificationListener']"
+	[Register ("com/movesense/mds/MdsNotificationListener", "", "Calravel.Mds.Android.IMdsNotificationListenerInvoker")]
+	public partial interface IMdsNotificationListener : IJavaObject, IJavaPeerable {
+		[Register ("onError", "(Lcom/movesense/mds/MdsException;)V", "GetOnError_Lcom_movesense_mds_MdsException_Handler:Calravel.Mds.Android.IMdsNotificationListenerInvoker, Calravel.Mds.Android")]
+		void OnError (global::Calravel.Mds.Android.MdsException? p0);
+
+		[Register ("onNotification", "(Ljava/lang/String;)V", "GetOnNotification_Ljava_lang_String_Handler:Calravel.Mds.Android.IMdsNotificationListenerInvoker, Calravel.Mds.Android")]
+		void OnNotification (string? p0);
+	}
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.movesense.mds']/interface[@name='MdsConnectionListener']"
 	[global::Android.Runtime.Register ("com/movesense/mds/MdsConnectionListener", DoNotGenerateAcw=true)]
 	internal class IMdsConnectionListenerInvoker : global::Java.Lang.Object, IMdsConnectionListener {

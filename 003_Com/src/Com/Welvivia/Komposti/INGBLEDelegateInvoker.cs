@@ -4,6 +4,35 @@ using Android.Runtime;
 using Java.Interop;
 
 namespace Com.Welvivia.Komposti {
+	// Metadata.xml XPath interface reference: path="/api/package[@name='com.welvivia.komposti']/interface[@name='NGBLEDelegate']"
+	[Register ("com/welvivia/komposti/NGBLEDelegate", "", "Com.Welvivia.Komposti.INGBLEDelegateInvoker")]
+	public partial interface INGBLEDelegate : IJavaObject, IJavaPeerable {
+		global::Java.Lang.Object? ConnectedBleDevicesCb {
+			[Register ("getConnectedBleDevicesCb", "()Ljava/lang/Object;", "GetGetConnectedBleDevicesCbHandler:Com.Welvivia.Komposti.INGBLEDelegateInvoker, Calravel.Mds.Android")] get;
+		}
+
+		[Register ("cancelConnectCb", "(Ljava/lang/String;)Z", "GetCancelConnectCb_Ljava_lang_String_Handler:Com.Welvivia.Komposti.INGBLEDelegateInvoker, Calravel.Mds.Android")]
+		bool CancelConnectCb (string? p0);
+
+		[Register ("cancelSendCb", "(J)Z", "GetCancelSendCb_JHandler:Com.Welvivia.Komposti.INGBLEDelegateInvoker, Calravel.Mds.Android")]
+		bool CancelSendCb (long p0);
+
+		[Register ("connectCb", "(Ljava/lang/String;)Z", "GetConnectCb_Ljava_lang_String_Handler:Com.Welvivia.Komposti.INGBLEDelegateInvoker, Calravel.Mds.Android")]
+		bool ConnectCb (string? p0);
+
+		[Register ("deviceToWhiteboardCb", "(I)Ljava/lang/Object;", "GetDeviceToWhiteboardCb_IHandler:Com.Welvivia.Komposti.INGBLEDelegateInvoker, Calravel.Mds.Android")]
+		global::Java.Lang.Object? DeviceToWhiteboardCb (int p0);
+
+		[Register ("disconnectCb", "(Ljava/lang/String;)Z", "GetDisconnectCb_Ljava_lang_String_Handler:Com.Welvivia.Komposti.INGBLEDelegateInvoker, Calravel.Mds.Android")]
+		bool DisconnectCb (string? p0);
+
+		[Register ("sendCb", "(Ljava/lang/String;[BIJ)Z", "GetSendCb_Ljava_lang_String_arrayBIJHandler:Com.Welvivia.Komposti.INGBLEDelegateInvoker, Calravel.Mds.Android")]
+		bool SendCb (string? p0, byte[]? p1, int p2, long p3);
+
+		[Register ("whiteboardToDevice", "(Ljava/lang/String;)I", "GetWhiteboardToDevice_Ljava_lang_String_Handler:Com.Welvivia.Komposti.INGBLEDelegateInvoker, Calravel.Mds.Android")]
+		int WhiteboardToDevice (string? p0);
+	}
+
 	/// <summary>
 	/// Wraps a Java object that implements the delegate interface, forwarding managed calls to Java
 	/// and Java callbacks to the managed implementation.

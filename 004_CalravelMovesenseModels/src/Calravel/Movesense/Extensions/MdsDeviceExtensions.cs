@@ -5,6 +5,7 @@ using Calravel.Movesense.Exceptions;
 using Calravel.Movesense.Models;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using DeviceInfo = Calravel.Movesense.Models.DeviceInfo;
 
 namespace Calravel.Movesense.Extensions;
 

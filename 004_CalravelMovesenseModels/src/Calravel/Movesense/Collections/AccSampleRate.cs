@@ -1,0 +1,16 @@
+namespace Calravel.Movesense.Collections;
+
+/// <summary>
+/// The accelerometer sample rate in Hz.
+/// </summary>
+public enum AccSampleRate
+{
+	SampleRate13 = 13,
+	SampleRate26 = 26,
+	SampleRate52 = 52,
+	SampleRate104 = 104,
+	SampleRate208 = 208,
+	SampleRate416 = 416,
+	SampleRate833 = 833,
+	SampleRate1666 = 1666,
+}
