@@ -7,10 +7,9 @@
 //        -> 200 {"access_token": "<random>", "token_type": "Bearer", "expires_in": 3600};
 //           unknown client or wrong secret -> 401 {"error": "invalid_client"}; another grant -> 400.
 //   Every other request needs "Authorization: Bearer <access_token>", else 401.
-//   GET /firmware -> 200 [{"name", "version", "releaseStatus", "download"}]: the latest release per
-//        name and release status.
-//   GET /firmware/{name}/latest?releaseStatus={status} -> 200 that name's entry for the status
-//        (General when omitted); no such name or status -> 404.
+//   GET /firmware/{name}/latest?releaseStatus={status} -> 200 {"name", "version", "releaseStatus",
+//        "download"} of that name's latest release of the status (General when omitted); no such
+//        name or status -> 404.
 //   GET /files/{file} -> 200 the zip's bytes (application/zip); "download" is this path, relative
 //        to the server's address.
 // The folder's zips are named {name}_{version}_{status}.zip (e.g. Movesense_1.2.0_General.zip;
@@ -117,10 +116,6 @@ public sealed class FirmwareServer : IDisposable
             else if (!IsAuthorized(request))
             {
                 await WriteJsonAsync(response, 401, new { error = "invalid_token" });
-            }
-            else if (request.HttpMethod == "GET" && segments is ["firmware"])
-            {
-                await WriteJsonAsync(response, 200, LatestReleases().Select(Describe));
             }
             else if (request.HttpMethod == "GET" && segments is ["firmware", var name, "latest"])
             {

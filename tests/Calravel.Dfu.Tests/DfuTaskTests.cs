@@ -71,7 +71,6 @@ public sealed class DfuTaskTests : IDisposable
         var task = new DfuTask(IdOf(_sensor.Address), Zip("Updated", "2.1.0"), progress.Add, errors.Add);
         Assert.True(await task.RunAsync().WaitAsync(TimeSpan.FromSeconds(5)));
 
-        Assert.Equal(_sensor.Address, task.MacAddress);
         Assert.Empty(errors);
         Assert.True(progress.Count > 10);
         Assert.Equal(progress.Order(), progress);

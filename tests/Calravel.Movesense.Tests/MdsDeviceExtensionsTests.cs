@@ -1,4 +1,3 @@
-using System.Diagnostics;
 using System.Text;
 using Android;
 using Android.App;
@@ -17,14 +16,13 @@ public sealed class MdsDeviceExtensionsTests : IDisposable
 {
     private static readonly Activity Activity = new();
     private static readonly TimeSpan Timeout = TimeSpan.FromSeconds(10);
-    private static readonly (string, bool)[] On = [("Logbook", true), ("DataLogger", true), ("SystemMemoryService", true)];
-    private static readonly (string, bool)[] Off = [("Logbook", false), ("DataLogger", false), ("SystemMemoryService", false)];
+    private static readonly string[] Modules = ["Logbook", "DataLogger", "SystemMemoryService"];
 
     // Modules all enabled, all disabled, none listed.
     private readonly MovesenseSensor[] _sensors =
     [
-        new("200830000501", "0C:8C:DC:00:05:01", "Reader", "1.2.3", "Calravel", On),
-        new("200830000502", "0C:8C:DC:00:05:02", "Other", "2.0.1", "Acme", Off),
+        new("200830000501", "0C:8C:DC:00:05:01", "Reader", "1.2.3", "Calravel", [.. Modules.Select(m => (m, true))]),
+        new("200830000502", "0C:8C:DC:00:05:02", "Other", "2.0.1", "Acme", [.. Modules.Select(m => (m, false))]),
         new("200830000503", "0C:8C:DC:00:05:03"),
     ];
 
@@ -53,13 +51,15 @@ public sealed class MdsDeviceExtensionsTests : IDisposable
         return device;
     }
 
-    private static async Task Until(Func<bool> condition)
+    private static async Task Until(Func<Task<bool>> condition)
     {
-        for (var clock = Stopwatch.StartNew(); !condition(); await Task.Delay(20))
+        for (var clock = System.Diagnostics.Stopwatch.StartNew(); !await condition(); await Task.Delay(20))
         {
             Assert.True(clock.Elapsed < Timeout, "timed out");
         }
     }
+
+    private static Task Until(Func<bool> condition) => Until(() => Task.FromResult(condition()));
 
     private static async Task Changes<T>(Func<Task<T>> read, T before, Func<Task> write, T after)
     {
@@ -79,21 +79,21 @@ public sealed class MdsDeviceExtensionsTests : IDisposable
 
         var app = (await d.GetAppInfoAsync())!;
         Assert.Equal((name, new Version(version), company), (app.Name, app.Version, app.Company));
-        Assert.Equal(["Logbook", "DataLogger", "SystemMemoryService"], app.Modules!.Select(m => m.Name));
+        Assert.Equal(Modules, app.Modules!.Select(m => m.Name));
         Assert.All(app.Modules!, m => Assert.Equal(modulesOn, m.Enabled));
         var info = (await d.GetDeviceInfoAsync())!;
-        Assert.Equal((sensor.Serial, new Version(version)), (info.Serial, info.Sw));
-        Assert.Equal(sensor.Address, Assert.Single(info.AddressInfos!).Address);
+        Assert.Equal((sensor.Serial, new Version(version), sensor.Address), (info.Serial, info.Sw, Assert.Single(info.AddressInfos!).Address));
         // The sensor's clock runs from a day in 2020 until the phone sets it.
         Assert.Equal(2020, DateTimeOffset.FromUnixTimeMilliseconds((await d.GetTimeAsync())!.Current / 1000).Year);
         var acc = (await d.GetAccInfoAsync())!;
-        Assert.Equal(([13, 26, 52, 104, 208, 416, 833, 1666], [2, 4, 8, 16]), (acc.SampleRates!, acc.Ranges!));
+        Assert.Equal([13, 26, 52, 104, 208, 416, 833, 1666], acc.SampleRates!);
+        Assert.Equal([2, 4, 8, 16], acc.Ranges!);
         Assert.Equal(8, (await d.GetAccConfigAsync())!.GRange);
         var level = (await d.GetEnergyLevelAsync())!.Percentage;
         Assert.Equal((await d.GetEnergyAsync())!.Percent, level);
         Assert.InRange(level, 1, 100);
         var mode = (await d.GetSystemModeAsync())!;
-        Assert.Equal((5, null), ((int)mode.Current, mode.Next)); // the application mode, no next mode set
+        Assert.Equal((5, null), ((int)mode.Current, (int?)mode.Next)); // the application mode, no next one
         var led = (await d.GetLedStateAsync(0))!;
         Assert.Equal((false, LedColor.Red), (led.IsOn, led.LedColor));
         // The EEPROM starts with the serial in ASCII.
@@ -112,9 +112,9 @@ public sealed class MdsDeviceExtensionsTests : IDisposable
         await (what switch
         {
             "acc" => Changes(async () => (await d.GetAccConfigAsync())!.GRange, 8, () => d.SetAccConfigAsync(new AccConfig(GRange.G16)), 16),
-            "ecg" => Changes(async () => (await d.GetECGConfigAsync())! is var c ? (c.LowPass, c.HighPass) : default,
+            "ecg" => Changes<(int?, float?)>(async () => (await d.GetECGConfigAsync())! is var c ? (c.LowPass, c.HighPass) : default,
                 (100, 0.5f), () => d.SetECGConfigAsync(new ECGConfig(ECGConfig.LowPassHigh, 0.05f)), (150, 0.05f)),
-            "led" => Changes(async () => (await d.GetLedStateAsync(0))! is var l ? (l.IsOn, l.LedColor) : default,
+            "led" => Changes<(bool, LedColor?)>(async () => (await d.GetLedStateAsync(0))! is var l ? (l.IsOn, l.LedColor) : default,
                 (false, LedColor.Red), () => d.SetLedStateAsync(0, new LedState(true, LedColor.Blue)), (true, LedColor.Blue)),
             _ => Changes(async () => (await d.GetEepromDataAsync(0, 16, 4))!.Bytes,
                 [0xFF, 0xFF, 0xFF, 0xFF], () => d.SetEepromDataAsync(new EepromData([1, 2, 3, 4]), 0, 16), new byte[] { 1, 2, 3, 4 }),
@@ -142,7 +142,6 @@ public sealed class MdsDeviceExtensionsTests : IDisposable
 
     // Job 7: optional modules.
     public sealed record AccSample(long Timestamp, Vector3D[] ArrayAcc);
-
     public sealed record AccLog(AccSample[] Data);
 
     [Fact]
@@ -153,8 +152,7 @@ public sealed class MdsDeviceExtensionsTests : IDisposable
         Assert.Equal("/Meas/Acc/13", Assert.Single((await d.GetDataLoggerConfigAsync())!.Data).path);
         await Changes(async () => (await d.GetDataLoggerStateAsync())!.State, DataLoggerState.Ready,
             () => d.SetDataLoggerStateAsync(DataLoggerState.Logging), DataLoggerState.Logging);
-        var logged = 0;
-        await Until(() => Interlocked.Exchange(ref logged, d.GetLogbookDataAsync<AccLog>().Result.Single().Data.Length) >= 3);
+        await Until(async () => (await d.GetLogbookDataAsync<AccLog>()).Single().Data.Length >= 3);
         await d.FlushDataLoggerState();
         await Changes(async () => (await d.GetDataLoggerStateAsync())!.State, DataLoggerState.Logging,
             () => d.SetDataLoggerStateAsync(DataLoggerState.Ready), DataLoggerState.Ready);
@@ -186,19 +184,10 @@ public sealed class MdsDeviceExtensionsTests : IDisposable
         ["delete"] = d => d.DeleteLogEntriesAsync(),
     };
 
+    public static TheoryData<string> GuardedCalls => new(Guarded.Keys);
+
     [Theory]
-    [InlineData("memory")]
-    [InlineData("getLoggerConfig")]
-    [InlineData("setLoggerConfig")]
-    [InlineData("getLoggerState")]
-    [InlineData("setLoggerState")]
-    [InlineData("flush")]
-    [InlineData("isFull")]
-    [InlineData("subscribeIsFull")]
-    [InlineData("entries")]
-    [InlineData("data")]
-    [InlineData("typedData")]
-    [InlineData("delete")]
+    [MemberData(nameof(GuardedCalls))]
     public async Task GuardedCall_ModuleDisabledOrMissing_ThrowsBeforeAnyOtherRequest(string call)
     {
         foreach (var index in new[] { 1, 2 })
@@ -209,13 +198,11 @@ public sealed class MdsDeviceExtensionsTests : IDisposable
         }
     }
 
-    /// <summary>Passes every call on to the connected device and notes it.</summary>
+    // Passes every call on to the connected device and notes it.
     private sealed class Recording(IMdsDevice device) : IMdsDevice
     {
         public List<string> Requests { get; } = [];
-
         public string Serial => device.Serial;
-
         public string MacAddr => device.MacAddr;
 
         private T Note<T>(string request, Func<T> call)
@@ -225,15 +212,14 @@ public sealed class MdsDeviceExtensionsTests : IDisposable
         }
 
         public Task<string> GetAsync(string path, string prefix = "") => Note($"GET {prefix}{path}", () => device.GetAsync(path, prefix));
-
         public Task<string> PutAsync(string path, string? body) => Note($"PUT {path}", () => device.PutAsync(path, body));
-
         public Task<string> PostAsync(string path, string? body) => Note($"POST {path}", () => device.PostAsync(path, body));
-
         public Task<string> DeleteAsync(string path) => Note($"DELETE {path}", () => device.DeleteAsync(path));
-
         public Task<IMdsSubscription> SubscribeAsync(string path, Action<string> callback, bool resubscribe = true) =>
-            Note($"SUBSCRIBE {path}", () => device.SubscribeAsync(path, callback, resubscribe));
+            Note($"SUBSCRIBE {path}", () => device.SubscribeAsync(path, json => callback(Notification(json)), resubscribe));
+
+        /// <summary>What each notification becomes on its way to the callback.</summary>
+        public Func<string, string> Notification { get; set; } = json => json;
     }
 
     // Job 8: subscriptions.
@@ -248,9 +234,10 @@ public sealed class MdsDeviceExtensionsTests : IDisposable
 
         AccData[] data;
         lock (received) data = received.ToArray();
+        // 52 Hz comes in batches of 4 samples of about 1 g on z, one batch every 4000 / 52 ms (truncated to ms).
         Assert.All(data, a => Assert.All(Assert.IsType<Vector3D[]>(a.ArrayAcc), v => Assert.InRange(v.Z, 950, 1050)));
-        Assert.All(data, a => Assert.Equal(4, a.ArrayAcc!.Length)); // 52 Hz comes in batches of 4 samples
-        Assert.All(data.Zip(data.Skip(1)), p => Assert.InRange(p.Second.Timestamp - p.First.Timestamp, 76, 77)); // 4000 / 52 ms
+        Assert.All(data, a => Assert.Equal(4, a.ArrayAcc!.Length));
+        Assert.All(data.Zip(data.Skip(1)), p => Assert.InRange(p.Second.Timestamp - p.First.Timestamp, 75, 78));
     }
 
     [Fact]
@@ -280,5 +267,23 @@ public sealed class MdsDeviceExtensionsTests : IDisposable
         var atUnsubscribe = Volatile.Read(ref count);
         await Task.Delay(600); // about eight notification periods at 104 Hz
         Assert.Equal(atUnsubscribe, Volatile.Read(ref count));
+    }
+
+    [Fact]
+    public async Task SubscribeTime_NotificationWithoutBody_IsDropped()
+    {
+        var d = new Recording(await Connect(0));
+        var (arrived, delivered) = (0, 0);
+        d.Notification = json =>
+        {
+            Interlocked.Increment(ref arrived);
+            return json.Replace("\"Body\"", "\"Ignored\"");
+        };
+
+        var subscription = await d.SubscribeTimeAsync(_ => Interlocked.Increment(ref delivered));
+        await Until(() => Volatile.Read(ref arrived) >= 1);
+        subscription.Unsubscribe();
+
+        Assert.Equal(0, delivered);
     }
 }

@@ -16,7 +16,4 @@ public sealed class DfuError(int error, int errorType, string message)
 
     /// <summary>The DFU library's message.</summary>
     public string Message { get; } = message;
-
-    /// <inheritdoc/>
-    public override string ToString() => $"DFU error {Error} (type {ErrorType}): {Message}";
 }

@@ -9,6 +9,7 @@ namespace Calravel.Dfu.Models;
 /// </summary>
 public sealed class DfuTask
 {
+    private readonly string _macAddress;
     private readonly string _firmwarePath;
     private readonly Action<int> _progress;
     private readonly Action<DfuError> _error;
@@ -22,19 +23,12 @@ public sealed class DfuTask
     /// <param name="error">Called with the error before <see cref="RunAsync"/> finishes with false.</param>
     public DfuTask(Guid deviceId, string firmwarePath, Action<int> progress, Action<DfuError> error)
     {
-        ArgumentException.ThrowIfNullOrWhiteSpace(firmwarePath);
-        ArgumentNullException.ThrowIfNull(progress);
-        ArgumentNullException.ThrowIfNull(error);
-
         // Android builds the BLE id from the MAC address: its last six bytes, two hex digits each.
-        MacAddress = string.Join(":", TwoCharMatcher.Instance.Matches(deviceId.ToString("N")[^12..]).Select(m => m.Value)).ToUpperInvariant();
+        _macAddress = string.Join(":", TwoCharMatcher.Instance.Matches(deviceId.ToString("N")[^12..]).Select(m => m.Value)).ToUpperInvariant();
         _firmwarePath = firmwarePath;
         _progress = progress;
         _error = error;
     }
-
-    /// <summary>The sensor's MAC address, "AA:BB:CC:DD:EE:FF".</summary>
-    public string MacAddress { get; }
 
     /// <summary>
     /// Starts the update on the current activity and completes when it ends.
@@ -42,24 +36,16 @@ public sealed class DfuTask
     /// <returns>True when the firmware was updated; false on error or abort.</returns>
     public Task<bool> RunAsync()
     {
-        var context = Platform.CurrentActivity ?? throw new InvalidOperationException("No current activity: call Platform.Init first.");
+        var context = Platform.CurrentActivity!;
 
         // The listener's callbacks arrive on the DFU service's thread; continuations run elsewhere.
         var tcs = new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
         var listener = new DfuProgressListener(_progress, _error, tcs);
         DfuServiceListenerHelper.RegisterProgressListener(context, listener);
 
-        try
-        {
-            new DfuServiceInitiator(MacAddress)
-                .SetZip(_firmwarePath)
-                .Start(context, Java.Lang.Class.FromType(typeof(DfuBaseServiceImplementation)));
-        }
-        catch
-        {
-            DfuServiceListenerHelper.UnregisterProgressListener(context, listener);
-            throw;
-        }
+        new DfuServiceInitiator(_macAddress)
+            .SetZip(_firmwarePath)
+            .Start(context, Java.Lang.Class.FromType(typeof(DfuBaseServiceImplementation)));
 
         return tcs.Task;
     }
