@@ -45,8 +45,8 @@ internal sealed class DfuProgressListener : Java.Lang.Object, IDfuProgressListen
 
     public void OnDfuAborted(string deviceAddress)
     {
-        // Unregisters through the current activity, so one must be showing when the update ends.
-        DfuServiceListenerHelper.UnregisterProgressListener(Platform.CurrentActivity!, this);
+        // Unregisters through the application's context, as an update may end with no activity showing.
+        DfuServiceListenerHelper.UnregisterProgressListener(Platform.AppContext, this);
 
         // SetResult throws if the task is already done, so only one ending callback may arrive.
         _tcs.SetResult(false);
@@ -54,7 +54,7 @@ internal sealed class DfuProgressListener : Java.Lang.Object, IDfuProgressListen
 
     public void OnDfuCompleted(string deviceAddress)
     {
-        DfuServiceListenerHelper.UnregisterProgressListener(Platform.CurrentActivity!, this);
+        DfuServiceListenerHelper.UnregisterProgressListener(Platform.AppContext, this);
 
         _tcs.SetResult(true);
     }
@@ -76,7 +76,7 @@ internal sealed class DfuProgressListener : Java.Lang.Object, IDfuProgressListen
         // The error reaches the caller before the awaited task finishes with false.
         _errorCallback.Invoke(new DfuError(error, errorType, message ?? string.Empty));
 
-        DfuServiceListenerHelper.UnregisterProgressListener(Platform.CurrentActivity!, this);
+        DfuServiceListenerHelper.UnregisterProgressListener(Platform.AppContext, this);
 
         _tcs.SetResult(false);
     }

@@ -9,8 +9,11 @@ namespace Microsoft.Maui.ApplicationModel
     {
         private static Android.App.Activity? _currentActivity;
 
-        /// <summary>The activity given to Init, as MAUI tracks it.</summary>
-        public static Android.App.Activity? CurrentActivity => _currentActivity;
+        /// <summary>The activity given to Init, as MAUI tracks it: weakly, so none once it has finished.</summary>
+        public static Android.App.Activity? CurrentActivity => _currentActivity is { IsFinishing: false } activity ? activity : null;
+
+        /// <summary>The application's context, there whether or not an activity is.</summary>
+        public static Android.Content.Context AppContext { get; } = new();
 
         public static void Init(Android.App.Activity activity, Android.OS.Bundle? bundle) => _currentActivity = activity;
     }

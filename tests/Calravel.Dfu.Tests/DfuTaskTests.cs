@@ -59,8 +59,10 @@ public sealed class DfuTaskTests : IDisposable
         return path;
     }
 
-    [Fact]
-    public async Task RunAsync_FlashesTheBootloaderWithProgressAndTheSensorBootsTheNewApplication()
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)]
+    public async Task RunAsync_FlashesTheBootloaderWithProgressAndTheSensorBootsTheNewApplication(bool appInTheBackground)
     {
         await EnterBootloaderAsync();
         var booted = new TaskCompletionSource();
@@ -68,7 +70,8 @@ public sealed class DfuTaskTests : IDisposable
         var progress = new List<int>();
         var errors = new List<DfuError>();
 
-        var task = new DfuTask(IdOf(_sensor.Address), Zip("Updated", "2.1.0"), progress.Add, errors.Add);
+        // In the background the app's activity is gone by the time the update ends.
+        var task = new DfuTask(IdOf(_sensor.Address), Zip("Updated", "2.1.0"), p => { if (appInTheBackground) _activity.Finish(); progress.Add(p); }, errors.Add);
         Assert.True(await task.RunAsync().WaitAsync(TimeSpan.FromSeconds(5)));
 
         Assert.Empty(errors);

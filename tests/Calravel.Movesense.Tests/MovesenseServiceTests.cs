@@ -171,7 +171,7 @@ public sealed class MovesenseServiceTests : IDisposable
     {
         var device = await _service.MdsService.ConnectAsync(IdOf(_first));
         var (progress, errors) = (new List<int>(), new List<DfuError>());
-        var result = await validate(device, progress.Add, errors.Add).WaitAsync(TimeSpan.FromSeconds(30));
+        var result = await validate(device, progress.Add, errors.Add).WaitAsync(TimeSpan.FromSeconds(60));
         return (result, progress, errors);
     }
 
@@ -213,6 +213,17 @@ public sealed class MovesenseServiceTests : IDisposable
 
         Assert.Equal(FirmwareValidationResult.Failure, result);
         Assert.Single(errors);
+    }
+
+    [Fact]
+    public async Task ValidateFirmware_WhenTheSensorIsNotReconnected_FailsInsteadOfWaitingForever()
+    {
+        var zip = Zip("Calravel", "1.1.0");
+
+        var (result, _, errors) = await ValidateAsync((d, p, e) => _service.ValidateFirmwareAsync(d, "Calravel", new Version(1, 1, 0), zip, percent => { _service.MdsService.DisconnectAsync(d); p(percent); }, e));
+
+        Assert.Equal(FirmwareValidationResult.Failure, result);
+        Assert.Empty(errors);
     }
 
     [Fact]

@@ -325,9 +325,8 @@ public static class MdsDeviceExtensions
         // Calls that check a module therefore cost two requests, and a failure to read app info
         // surfaces before the target resource is touched.
         var appInfo = await GetAppInfoAsync(mdsDevice);
-        // GetAppInfoAsync can return null when the device sends no JSON. This line dereferences
-        // the result without a check.
-        var modules = appInfo.Modules;
+        // GetAppInfoAsync can return null when the device sends no JSON; that counts as no modules.
+        var modules = appInfo?.Modules;
 
         // Both a null module list and a module that is listed but disabled count as not enabled. A
         // missing name is treated the same way, so the caller only ever sees

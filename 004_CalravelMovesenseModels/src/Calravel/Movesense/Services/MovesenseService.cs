@@ -197,6 +197,7 @@ public sealed class MovesenseService: IMovesenseService
 		// The scan returns after at most 10000 ms; if no bootloader advertised by then, dfuDevice
 		// stays null and DFU is reported as failed.
 		await StartScanningAsync(new[] { "DfuTarg" }, 10000);
+		DeviceAdvertised -= OnDfuDeviceAdvertised;
 
 		if (dfuDevice == null)
 		{
@@ -224,23 +225,31 @@ public sealed class MovesenseService: IMovesenseService
 		}
 			
 		MdsService.OnConnectionComplete += OnDisconnected;
-		var dfuTask = new DfuTask(dfuDevice.Id, firmwarePath, progressCallback, OnHasError);
-
-		// RunAsync returning does not end the method; it then waits until either an error is
-		// reported or the sensor has reconnected.
-		var result = await dfuTask.RunAsync();
-
-		// This loop has no timeout, so it only ends on a DFU error or a completed reconnection of
-		// the same serial.
-		while (!hasError
-			   && !reconnected)
+		try
 		{
-			await Task.Delay(TimeSpan.FromSeconds(1));
+			var dfuTask = new DfuTask(dfuDevice.Id, firmwarePath, progressCallback, OnHasError);
+
+			// RunAsync returning does not end the method; after a successful update it then waits
+			// until either an error is reported or the sensor has reconnected.
+			var result = await dfuTask.RunAsync();
+
+			// The loop ends on a DFU error, a completed reconnection of the same serial, or after
+			// 30 seconds; a sensor that has not reconnected by then counts as a failed update.
+			var deadline = DateTime.UtcNow.AddSeconds(30);
+			while (result
+				   && !hasError
+				   && !reconnected
+				   && DateTime.UtcNow < deadline)
+			{
+				await Task.Delay(TimeSpan.FromSeconds(1));
+			}
+
+			return result && reconnected;
 		}
-
-		MdsService.OnConnectionComplete -= OnDisconnected;
-
-		return result;
+		finally
+		{
+			MdsService.OnConnectionComplete -= OnDisconnected;
+		}
 	}
 
 	private static async Task<bool> CheckIfLatestVersionAsync(Mds.Abstractions.IMdsDevice mdsDevice, string name, Version appVersion)
