@@ -24,10 +24,10 @@ namespace Java.Interop {
 		[global::System.Diagnostics.CodeAnalysis.UnconditionalSuppressMessage ("Trimming", "IL2057")]
 		static global::System.Type? Lookup (string[] mappings, string javaType)
 		{
-			var type        = TypeManager.LookupTypeMapping (mappings, javaType);
+			var managedType = TypeManager.LookupTypeMapping (mappings, javaType);
 			// Returns null when there is no mapping or when the named managed type cannot be
 			// loaded.
-			return type is null ? null : global::System.Type.GetType (type);
+			return managedType is null ? null : global::System.Type.GetType (managedType);
 		}
 
 		static global::System.Type? lookup_com_movesense_mds_package (string klass)

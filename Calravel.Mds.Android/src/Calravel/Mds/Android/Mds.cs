@@ -113,7 +113,7 @@ namespace Calravel.Mds.Android {
 		/// get, put, post and delete share one shape: the uri, the contract (the request's JSON)
 		/// and the listener that gets the answer.
 		/// </summary>
-		unsafe void Request (string __id, string? uri, string? contract, global::Calravel.Mds.Android.IMdsResponseListener? listener)
+		unsafe void Request (string methodId, string? uri, string? contract, global::Calravel.Mds.Android.IMdsResponseListener? listener)
 		{
 			IntPtr native_uri = JNIEnv.NewString (uri);
 			IntPtr native_contract = JNIEnv.NewString (contract);
@@ -122,7 +122,7 @@ namespace Calravel.Mds.Android {
 				__args [0] = new JniArgumentValue (native_uri);
 				__args [1] = new JniArgumentValue (native_contract);
 				__args [2] = new JniArgumentValue ((listener == null) ? IntPtr.Zero : ((global::Java.Lang.Object) listener).Handle);
-				_members.InstanceMethods.InvokeAbstractVoidMethod (__id, this, __args);
+				_members.InstanceMethods.InvokeAbstractVoidMethod (methodId, this, __args);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_uri);
 				JNIEnv.DeleteLocalRef (native_contract);

@@ -54,7 +54,7 @@ namespace Calravel.Mds.Android {
 		/// Wraps a raw handle as IMdsResource; the transfer flag says whether the caller gives up
 		/// its reference.
 		/// </summary>
-		public static new global::Calravel.Mds.Android.IMdsResource? GetObject (IntPtr handle, JniHandleOwnership transfer)
+		public static global::Calravel.Mds.Android.IMdsResource? GetObject (IntPtr handle, JniHandleOwnership transfer)
 		{
 			return global::Java.Lang.Object.GetObject<global::Calravel.Mds.Android.IMdsResource> (handle, transfer);
 		}
