@@ -13,7 +13,7 @@ public sealed class AccInfo
 	public int[]? SampleRates { get; set; }
 
 	/// <summary>
-	/// Gets an <see cref="int"/> array of availble g ranges in <i>g</i>.
+	/// Gets an <see cref="int"/> array of available g ranges in <i>g</i>.
 	/// </summary>
 	public int[]? Ranges { get; set; }
 

@@ -22,12 +22,12 @@ public sealed class DataLoggerConfig
 		public string path { get; set; }
 
 		/// <summary>
-		/// Initializes a neww instance of <see cref="DataEntry"/> class.
+		/// Initializes a new instance of <see cref="DataEntry"/> class.
 		/// </summary>
-		/// <param name="_path">The tracked resource path.</param>
-		public DataEntry(string _path)
+		/// <param name="path">The tracked resource path.</param>
+		public DataEntry(string path)
         {
-			path = _path;
+			this.path = path;
         }
 	}
 
@@ -44,9 +44,9 @@ public sealed class DataLoggerConfig
 		/// <summary>
 		/// Initializes a new instance of the <see cref="DataEntries"/> class.
 		/// </summary>
-		public DataEntries(DataEntry[] dataEntry)
+		public DataEntries(DataEntry[] entryArray)
         {
-			EntryArray = dataEntry;
+			EntryArray = entryArray;
         }
 	}
 
@@ -81,10 +81,10 @@ public sealed class DataLoggerConfig
 	/// </summary>
 	public DataLoggerConfig(string[] entries) 
 	{
-		var entriesArray = new List<DataEntry>();
-		entries.ToList().ForEach(e => entriesArray.Add(new DataEntry(e)));
+		var dataEntries = new List<DataEntry>();
+		entries.ToList().ForEach(e => dataEntries.Add(new DataEntry(e)));
 
-		Data = entriesArray.ToArray();
+		Data = dataEntries.ToArray();
 	}
 
 	internal string ToJson()

@@ -24,15 +24,15 @@ namespace Calravel.Movesense.Models
             /// The constructor parameters are in a different order from the assignments, but
             /// Newtonsoft matches them by name.
             /// </summary>
-            public Body(Int64 timestamp, Single hR, Single hRAVG, Single hRSD, Int32 rRI,
-                Single rRISD)
+            public Body(Int64 timestamp, Single hr, Single hrAvg, Single hrSd, Int32 rri,
+                Single rriSd)
             {
                 Timestamp = timestamp;
-                HR = hR;
-                HRSD = hRSD;
-                HRAVG = hRAVG;
-                RRI = rRI;
-                RRISD = rRISD;
+                HR = hr;
+                HRSD = hrSd;
+                HRAVG = hrAvg;
+                RRI = rri;
+                RRISD = rriSd;
             }
 
             public Int64 Timestamp { get; set; }

@@ -9,14 +9,10 @@ namespace Calravel.Movesense.Models
     /// </summary>
     public sealed class OWPeerList
     {
-        /// <summary>
-        /// The parameter is named "Content", which hides the nested type, so Content.PeerArray
-        /// reads the parameter.
-        /// </summary>
         [JsonConstructor]
-        internal OWPeerList(Content Content)
+        internal OWPeerList(Content content)
         {
-            ConnectedPeers = Content.PeerArray;
+            ConnectedPeers = content.PeerArray;
         }
 
         public OWPeerEntry[] ConnectedPeers { get; set; } = null!;
@@ -43,12 +39,12 @@ namespace Calravel.Movesense.Models
         internal sealed class Content
         {
             /// <summary>
-            /// Newtonsoft matches this parameter name to the JSON key "ConnectedPeers", so renaming
-            /// the parameter breaks deserialization.
+            /// Newtonsoft matches this parameter name to the JSON key "ConnectedPeers", ignoring case,
+            /// so renaming the parameter breaks deserialization.
             /// </summary>
-            public Content(OWPeerEntry[] ConnectedPeers)
+            public Content(OWPeerEntry[] connectedPeers)
             {
-                PeerArray = ConnectedPeers;
+                PeerArray = connectedPeers;
             }
 
             public OWPeerEntry[] PeerArray { get; set; } = null!;

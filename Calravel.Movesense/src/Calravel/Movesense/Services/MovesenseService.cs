@@ -214,9 +214,8 @@ public sealed class MovesenseService: IMovesenseService
 
 		}
 
-		// Despite its name, this handles connection completion: the update is considered finished
-		// once the same serial connects again through MDS.
-		void OnDisconnected(object? sender, (Guid Guid, string Serial) e)
+		// The update is considered finished once the same serial connects again through MDS.
+		void OnReconnected(object? sender, (Guid Guid, string Serial) e)
 		{
 			if (mdsDevice.Serial == e.Serial)
 			{
@@ -224,7 +223,7 @@ public sealed class MovesenseService: IMovesenseService
 			}
 		}
 			
-		MdsService.OnConnectionComplete += OnDisconnected;
+		MdsService.OnConnectionComplete += OnReconnected;
 		try
 		{
 			var dfuTask = new DfuTask(dfuDevice.Id, firmwarePath, progressCallback, OnHasError);
@@ -248,7 +247,7 @@ public sealed class MovesenseService: IMovesenseService
 		}
 		finally
 		{
-			MdsService.OnConnectionComplete -= OnDisconnected;
+			MdsService.OnConnectionComplete -= OnReconnected;
 		}
 	}
 

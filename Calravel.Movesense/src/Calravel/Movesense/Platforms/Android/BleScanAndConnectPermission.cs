@@ -12,13 +12,11 @@ internal sealed class BleScanAndConnectPermission : Permissions.BasePlatformPerm
 	{
 		get
 		{
-			var permissions = new List<(string androidPermission, bool isRuntime)>
+			return new (string androidPermission, bool isRuntime)[]
 			{
 				(global::Android.Manifest.Permission.BluetoothScan, true),
 				(global::Android.Manifest.Permission.BluetoothConnect, true)
 			};
-
-			return permissions.ToArray();
 		}
 	}
 }
